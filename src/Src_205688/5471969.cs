@@ -6,7 +6,7 @@ using Varwin;
 using Varwin.Logging;
 using System.Collections;
 using UnityEngine;
-using Collection = Varwin.Core.Behaviours.ConstructorLib.ScriptingBehaviours.Collection;
+using Collection = Varwin.Collection;
 
 namespace Varwin
 {

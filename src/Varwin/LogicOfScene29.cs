@@ -130,22 +130,21 @@ namespace Varwin
 			Tekushchaya_zona.ValueChanged += OnValueChanged__Tekushchaya_zona;
 			Kod_ot_seifa.ValueChanged += OnValueChanged__Kod_ot_seifa;
 			Tekushchii_kubik.ValueChanged += OnValueChanged__Tekushchii_kubik;
-			StartCoroutine(_());
-			StartCoroutine(_1());
-			StartCoroutine(_2());
-			StartCoroutine(_3());
-			StartCoroutine(_4());
-			StartCoroutine(_5());
-			StartCoroutine(_6());
-			StartCoroutine(_7());
-			StartCoroutine(_8());
-			StartCoroutine(_9());
-			StartCoroutine(_10());
-			StartCoroutine(_11());
-			StartCoroutine(_12());
-			StartCoroutine(_13());
-			StartCoroutine(_14());
-			StartCoroutine(_15());
+			StartCoroutine(SubscribeOnObjectUnGrabbedHandler1());
+			StartCoroutine(SubscribeOnObjectUsedHandler1());
+			StartCoroutine(SubscribeOnObjectUsedHandler2());
+			StartCoroutine(SubscribeOnObjectUsedHandler3());
+			StartCoroutine(SubscribeZone_0_ObjectEnteredHandler1());
+			StartCoroutine(SubscribeOnObjectUsedHandler4());
+			StartCoroutine(SubscribeOnObjectUnGrabbedHandler2());
+			StartCoroutine(SubscribeOnObjectUsedHandler5());
+			StartCoroutine(SubscribeOnObjectUsedHandler6());
+			StartCoroutine(SubscribeOnObjectUsedHandler7());
+			StartCoroutine(SubscribeZone_0_ObjectEnteredHandler2());
+			StartCoroutine(SubscribeButtonPressedHandler1());
+			StartCoroutine(SubscribeOnObjectUsedHandler8());
+			StartCoroutine(SubscribeOnObjectUsedHandler9());
+			StartCoroutine(SubscribeZone_0_ObjectEnteredHandler3());
 		}
 		protected override void Events()
 		{
