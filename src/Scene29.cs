@@ -78,6 +78,8 @@ namespace Varwin
                 Tekushchee_zadanie.Value = 1;
                 runtimeLogger.Log("T5DEw}4hsr8]z{.5!F?:");
                 Itogovii_rezultat.Value = 0;
+                runtimeLogger.Log("Qm7$Rz!pK2^vLx9#tW4e");
+                Tekushchii_rezhim.Value = (string)(object) "Фишинг";
                 BlocklyLogger.ExitScope(runtimeLogger);
                 runningCoroutinesCounter--;
                 yield return null;
