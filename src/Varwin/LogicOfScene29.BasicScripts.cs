@@ -22,7 +22,7 @@ namespace Varwin
         {
             int runningCoroutinesCounter = 0;
 
-            IEnumerator NameIT_BlocklyBasicScript_25()
+            IEnumerator SetStartValues()
             {
                 IBlocklyLogger runtimeLogger = BlocklyLogger.EnterScope("wbs#RQ/oxe}b%X-;!b|%");
                 runtimeLogger.Log("^sLkk68HIMwtbC}qJj=H");
@@ -86,7 +86,7 @@ namespace Varwin
             }
 
             runningCoroutinesCounter++;
-            StartCoroutine(NameIT_BlocklyBasicScript_25());
+            StartCoroutine(SetStartValues());
             while (runningCoroutinesCounter > 0)
                 yield return null;
             yield return true;

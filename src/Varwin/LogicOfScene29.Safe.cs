@@ -21,57 +21,57 @@ namespace Varwin
     {
         private IEnumerator OnObjectUsedHandler8(System.Object hand, Wrapper sender)
         {
-            var __loggerV1 = BlocklyLogger.EnterScope("S]S9Zl3fK]1WZtc{O}_a");
-            __loggerV1.Log("kVEJ464]_H7U6/@Y.+-k");if ( 
+            var logger = BlocklyLogger.EnterScope("S]S9Zl3fK]1WZtc{O}_a");
+            logger.Log("kVEJ464]_H7U6/@Y.+-k");if ( 
 VCompare.NotEmpty( VCompare.NotEquals( VList.GetItemIndexOf( Klavishi_seifa.Value , sender ) , 0 ) ))
  {
-__loggerV1.Log("J99h`9wdyR%~)QznIj.`");if ( 
+logger.Log("J99h`9wdyR%~)QznIj.`");if ( 
 VCompare.NotEmpty( VCompare.Equals( VList.GetItemIndexOf( Klavishi_seifa.Value , sender ) , 10 ) ))
  {
-__loggerV1.Log("BAAJsb|6JNmib?oRTg#g");Vvod_koda_ot_seifa.Value = VString.Concat( Vvod_koda_ot_seifa.Value , "0" ) ;
+logger.Log("BAAJsb|6JNmib?oRTg#g");Vvod_koda_ot_seifa.Value = VString.Concat( Vvod_koda_ot_seifa.Value , "0" ) ;
 }
 
 else
  {
-__loggerV1.Log("~[l`8}}@=x?q@qU$O.-4");Vvod_koda_ot_seifa.Value = VString.Concat( Vvod_koda_ot_seifa.Value , VString.ConvertToString( VList.GetItemIndexOf( Klavishi_seifa.Value , sender ) ) ) ;
+logger.Log("~[l`8}}@=x?q@qU$O.-4");Vvod_koda_ot_seifa.Value = VString.Concat( Vvod_koda_ot_seifa.Value , VString.ConvertToString( VList.GetItemIndexOf( Klavishi_seifa.Value , sender ) ) ) ;
 }
 
-__loggerV1.Log("7/+4pNKpf7oq[?ax%V~P");Collection.Get(271).PanelText = 
+logger.Log("7/+4pNKpf7oq[?ax%V~P");Collection.Get(271).PanelText = 
 (dynamic) Vvod_koda_ot_seifa.Value 
 ;
-__loggerV1.Log("}g$*%vjk:1$Plq~Tlm$-");if ( 
+logger.Log("}g$*%vjk:1$Plq~Tlm$-");if ( 
 VCompare.NotEmpty( VCompare.Equals( VString.Length( Vvod_koda_ot_seifa.Value ) , 6 ) ))
  {
-__loggerV1.Log("gcsFz1M6.$)W5y7Gy4a(");if ( 
+logger.Log("gcsFz1M6.$)W5y7Gy4a(");if ( 
 VCompare.NotEmpty( VCompare.Equals( Vvod_koda_ot_seifa.Value , Kod_ot_seifa.Value ) ))
 {
-__loggerV1.Log(":*bo^(#~+!qqickXl4+r");Collection.Get(271).BackgroundColor = 
+logger.Log(":*bo^(#~+!qqickXl4+r");Collection.Get(271).BackgroundColor = 
 new UnityEngine.Color(0f, 1f, 0.14f , 0.2f)
 ; 
-__loggerV1.Log("gpcgS*P3)z0[p#Gwmh}-");yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
-__loggerV1.Log("V|pur$-,rC0QYc_tz*cX");Collection.Get(254).SetPlayTypeOption = 
+logger.Log("gpcgS*P3)z0[p#Gwmh}-");yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
+logger.Log("V|pur$-,rC0QYc_tz*cX");Collection.Get(254).SetPlayTypeOption = 
 (dynamic) DynamicValueDictionary.Get("Varwin.Types.VarwinModel_cc40f198fdd24b7c94cac1455df48feb.VarwinModel.AnimationPlayTypeOptions.Direct")
  ; 
-__loggerV1.Log("9.hkkc-J$PSvE@GFk.Du");Collection.Get(254).PlayAnimation(); 
+logger.Log("9.hkkc-J$PSvE@GFk.Du");Collection.Get(254).PlayAnimation(); 
 }
 
 else
 {
-__loggerV1.Log("=z4.uon$tqCjS++IJX(I");Collection.Get(271).BackgroundColor = 
+logger.Log("=z4.uon$tqCjS++IJX(I");Collection.Get(271).BackgroundColor = 
 new UnityEngine.Color(1f, 0f, 0f , 0.2f)
 ; 
-__loggerV1.Log(";lcL,.H`p$JDsb-a#tY^");yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
-__loggerV1.Log("yr]TK+K;_)_qY_kEp2Nv");Collection.Get(271).PanelText = 
+logger.Log(";lcL,.H`p$JDsb-a#tY^");yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
+logger.Log("yr]TK+K;_)_qY_kEp2Nv");Collection.Get(271).PanelText = 
 "-  -  -  -"
  ; 
-__loggerV1.Log("DgN,jpL~x~t.7H~xJd?]");Vvod_koda_ot_seifa.Value = 
+logger.Log("DgN,jpL~x~t.7H~xJd?]");Vvod_koda_ot_seifa.Value = 
 (dynamic) ""
 ;
 }
 }
 
 }
-BlocklyLogger.ExitScope(__loggerV1);yield break;
+BlocklyLogger.ExitScope(logger);yield break;
 }
 }
 }

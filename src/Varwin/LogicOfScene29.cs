@@ -89,23 +89,23 @@ namespace Varwin
 
 		private IEnumerator Zone_0_ObjectEnteredHandler3(Wrapper zoneTarget, Wrapper sender)
 		{
-			var lib = BlocklyLogger.EnterScope("~20syEL)NiqVa57bj2Kg");
-			lib.Log(")u.ZV(b+g4o#q1z/oCWa");
+			var logger = BlocklyLogger.EnterScope("~20syEL)NiqVa57bj2Kg");
+			logger.Log(")u.ZV(b+g4o#q1z/oCWa");
 			Collection.Get(394).Deactivate();
-			lib.Log("RF@Fw,,mupmp0=*f+vqb");
+			logger.Log("RF@Fw,,mupmp0=*f+vqb");
 			Collection.Get(376).Activate();
-			BlocklyLogger.ExitScope(lib);
+			BlocklyLogger.ExitScope(logger);
 			yield break;
 		}
 
 		private IEnumerator ButtonPressedHandler1(Wrapper sender)
 		{
-			var lib = BlocklyLogger.EnterScope("HfX8=01@Wxa9@pmdik4F");
-			lib.Log("[x=}hCAp;#ih4bYezx+K");
+			var logger = BlocklyLogger.EnterScope("HfX8=01@Wxa9@pmdik4F");
+			logger.Log("[x=}hCAp;#ih4bYezx+K");
 			((dynamic) Collection.Get(401).GetBehaviour<InteractionBehaviour>()).UsingSetter = InteractionBehaviour.Using.NotUsable;
-			lib.Log("e??;b!e7Tr7.u;H;Jnmb");
+			logger.Log("e??;b!e7Tr7.u;H;Jnmb");
 			yield return StartCoroutine(Perekhod(Collection.Get(210)));
-			BlocklyLogger.ExitScope(lib);
+			BlocklyLogger.ExitScope(logger);
 		}
 
 		protected override void OnPlatformModeChangedToVr()
