@@ -27,13 +27,13 @@ namespace Varwin
                 IBlocklyLogger runtimeLogger = BlocklyLogger.EnterScope("wbs#RQ/oxe}b%X-;!b|%");
                 runtimeLogger.Log("^sLkk68HIMwtbC}qJj=H");
                 runtimeLogger.Log("c+B[UfRDs4Z/gO-9$Y~/");
-                ((dynamic)Collection.Get(254)).SetPlayTypeOption = DynamicValueDictionary.Get("Varwin.Types.VarwinModel_cc40f198fdd24b7c94cac1455df48feb.VarwinModel.AnimationPlayTypeOptions.Reverse");
+                Collection.Get(254).SetPlayTypeOption = DynamicValueDictionary.Get("Varwin.Types.VarwinModel_cc40f198fdd24b7c94cac1455df48feb.VarwinModel.AnimationPlayTypeOptions.Reverse");
                 runtimeLogger.Log("fxVohD{R_ppC+W.GDhi?");
-                ((dynamic)Collection.Get(2)).PointerSettings_0_PointerLenght = 10;
+                Collection.Get(2).PointerSettings_0_PointerLenght = 10;
                 runtimeLogger.Log("kjk:0Sqht_5zD,KMkfXq");
-                ((dynamic)Collection.Get(2)).PointerSettings_0_BeginColor = new Color(1f, 0f, 0f, 1f);
+                Collection.Get(2).PointerSettings_0_BeginColor = new Color(1f, 0f, 0f, 1f);
                 runtimeLogger.Log("ylq2AES;pHz,2ME(p0!g");
-                ((dynamic)Collection.Get(2)).PointerSettings_0_EndColor = new Color(1f, 0f, 0f, 1f);
+                Collection.Get(2).PointerSettings_0_EndColor = new Color(1f, 0f, 0f, 1f);
                 runtimeLogger.Log("#7Kd):^or^!S.lYhK(id");
                 i.Value = 1;
                 runtimeLogger.Log("-bMk^ZP*,wS6eNc=+.$b");
@@ -71,15 +71,15 @@ namespace Varwin
                   Collection.Get(245)
                 };
                 runtimeLogger.Log("F[6oBG{ejYDs^a$-9*%3");
-                Kod_ot_seifa.Value = (string)(object) "735812";
+                Kod_ot_seifa.Value = "735812";
                 runtimeLogger.Log("r+S9+1{z=G$T%fv8*p?%");
-                Vvod_koda_ot_seifa.Value = (string)(object) "";
+                Vvod_koda_ot_seifa.Value = "";
                 runtimeLogger.Log("w_/Y3S#744RXh{l6)@uR");
                 Tekushchee_zadanie.Value = 1;
                 runtimeLogger.Log("T5DEw}4hsr8]z{.5!F?:");
                 Itogovii_rezultat.Value = 0;
                 runtimeLogger.Log("Qm7$Rz!pK2^vLx9#tW4e");
-                Tekushchii_rezhim.Value = (string)(object) "Фишинг";
+                Tekushchii_rezhim.Value = "Фишинг";
                 BlocklyLogger.ExitScope(runtimeLogger);
                 runningCoroutinesCounter--;
                 yield return null;

@@ -37,7 +37,7 @@ logger.Log("~[l`8}}@=x?q@qU$O.-4");Vvod_koda_ot_seifa.Value = VString.Concat( Vv
 }
 
 logger.Log("7/+4pNKpf7oq[?ax%V~P");Collection.Get(271).PanelText = 
-(dynamic) Vvod_koda_ot_seifa.Value 
+Vvod_koda_ot_seifa.Value 
 ;
 logger.Log("}g$*%vjk:1$Plq~Tlm$-");if ( 
 VCompare.NotEmpty( VCompare.Equals( VString.Length( Vvod_koda_ot_seifa.Value ) , 6 ) ))
@@ -50,7 +50,7 @@ new UnityEngine.Color(0f, 1f, 0.14f , 0.2f)
 ; 
 logger.Log("gpcgS*P3)z0[p#Gwmh}-");yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
 logger.Log("V|pur$-,rC0QYc_tz*cX");Collection.Get(254).SetPlayTypeOption = 
-(dynamic) DynamicValueDictionary.Get("Varwin.Types.VarwinModel_cc40f198fdd24b7c94cac1455df48feb.VarwinModel.AnimationPlayTypeOptions.Direct")
+DynamicValueDictionary.Get("Varwin.Types.VarwinModel_cc40f198fdd24b7c94cac1455df48feb.VarwinModel.AnimationPlayTypeOptions.Direct")
  ; 
 logger.Log("9.hkkc-J$PSvE@GFk.Du");Collection.Get(254).PlayAnimation(); 
 }
@@ -65,7 +65,7 @@ logger.Log("yr]TK+K;_)_qY_kEp2Nv");Collection.Get(271).PanelText =
 "-  -  -  -"
  ; 
 logger.Log("DgN,jpL~x~t.7H~xJd?]");Vvod_koda_ot_seifa.Value = 
-(dynamic) ""
+""
 ;
 }
 }

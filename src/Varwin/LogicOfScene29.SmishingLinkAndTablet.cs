@@ -22,9 +22,9 @@ namespace Varwin
             logger.Log("PZKHm+8;}($LtTH=0f`t");
             yield return this.StartCoroutine(Krasnoe_zatukhanie());
             logger.Log("IcRRoK!a$9jr@M).J/zk");
-            yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat((object)1));
+            yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
             logger.Log("V?r*;1HJeS|{v!/fmiM@");
-            ((dynamic)Collection.Get(324)).SetTextBlockly("Твоя антивирусная программа сказала, что это опасный ФИШИНГОВЫЙ сайт. Так ли это? Собери доказательства. Бери красный кубик и ставь его в ячейку, если на сайте есть признак фишинга, указанный на нем");
+            Collection.Get(324).SetTextBlockly("Твоя антивирусная программа сказала, что это опасный ФИШИНГОВЫЙ сайт. Так ли это? Собери доказательства. Бери красный кубик и ставь его в ячейку, если на сайте есть признак фишинга, указанный на нем");
             logger.Log("koghW@E]Hh9`|55!k9Ih");
             foreach (dynamic item in VList.GetSubList(Zoni_kubikov.Value, "FROM_START", 3, "LAST", 1))
             {
@@ -48,9 +48,9 @@ namespace Varwin
         {
             IBlocklyLogger logger = BlocklyLogger.EnterScope("qF[)R?38ylm;heqm2c]p");
             logger.Log("abMdMlXQX7ULJ?ALyGmX");
-            ((dynamic)Collection.Get(324).GetBehaviour<InteractionBehaviour>()).UsingSetter = InteractionBehaviour.Using.NotUsable;
+            Collection.Get(324).GetBehaviour<InteractionBehaviour>().UsingSetter = InteractionBehaviour.Using.NotUsable;
             logger.Log("C8KFC7*~mV$:.x%;v+G*");
-            ((dynamic)Collection.Get(324)).SetTextBlockly("Молодец! Ты прошел все испытания и собрал все части кода от сейфа. Теперь иди к сейфу и подбери правильный код для него.");
+            Collection.Get(324).SetTextBlockly("Молодец! Ты прошел все испытания и собрал все части кода от сейфа. Теперь иди к сейфу и подбери правильный код для него.");
             logger.Log("gk1H-x0Nb]0)J](n#r$e");
             Collection.Get(322).Activate();
             BlocklyLogger.ExitScope(logger);

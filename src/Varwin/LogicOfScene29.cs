@@ -51,7 +51,7 @@ namespace Varwin
 						logger.Log("k7j[}]By`ubQ()$5_!R~");
 						Collection.Get(212).Activate();
 						logger.Log("}Mr~o`^A2e+g)^[$d{$4");
-						((dynamic) Collection.Get(324)).SetTextBlockly("Прочитай, что написал тебе твой друг. Попробуй выполнить его просьбу. Перейди по ссылке и проголосуй");
+						Collection.Get(324).SetTextBlockly("Прочитай, что написал тебе твой друг. Попробуй выполнить его просьбу. Перейди по ссылке и проголосуй");
 					}
 					else
 					{
@@ -64,7 +64,7 @@ namespace Varwin
 							logger.Log("SUl8gaJ:uT]5jED9fXD9");
 							yield return new WaitForSecondsRealtime(1f);
 							logger.Log("@qxpJ)pH8w[i#eHLJ0nW");
-							((dynamic) Collection.Get(324)).SetTextBlockly("Ответь на звонок");
+							Collection.Get(324).SetTextBlockly("Ответь на звонок");
 						}
 					}
 					logger.Log("1:+yfF~UKHgGsc)+-V#d");
@@ -102,7 +102,7 @@ namespace Varwin
 		{
 			var logger = BlocklyLogger.EnterScope("HfX8=01@Wxa9@pmdik4F");
 			logger.Log("[x=}hCAp;#ih4bYezx+K");
-			((dynamic) Collection.Get(401).GetBehaviour<InteractionBehaviour>()).UsingSetter = InteractionBehaviour.Using.NotUsable;
+			Collection.Get(401).GetBehaviour<InteractionBehaviour>().UsingSetter = InteractionBehaviour.Using.NotUsable;
 			logger.Log("e??;b!e7Tr7.u;H;Jnmb");
 			yield return StartCoroutine(Perekhod(Collection.Get(210)));
 			BlocklyLogger.ExitScope(logger);
