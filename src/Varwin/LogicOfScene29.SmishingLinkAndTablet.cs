@@ -6,7 +6,6 @@ using Varwin;
 using Varwin.Logging;
 using System.Collections;
 using UnityEngine;
-using Collection = Varwin.Collection;
 
 namespace Varwin
 {
